@@ -31,15 +31,15 @@ namespace GraphicalObjectFile
     }
 
     /// <summary>
-    /// True when all four fields are non-empty and a type is chosen.
+    /// True when all four fields hold a number from 0 to 65535 and a type is chosen.
     /// </summary>
     private bool CheckInputs()
     {
       return
-        (XBox.Text != "" &&
-        YBox.Text != "" &&
-        DXBox.Text != "" &&
-        DYBox.Text != "" &&
+        (ushort.TryParse(XBox.Text, out _) &&
+        ushort.TryParse(YBox.Text, out _) &&
+        ushort.TryParse(DXBox.Text, out _) &&
+        ushort.TryParse(DYBox.Text, out _) &&
         EntityTypeBox.SelectedIndex >= 0);
     }
 

@@ -37,9 +37,10 @@ namespace GraphicalObjectFile
         obj.DY = ushort.Parse(parts[3]);
         obj.Type = (EntityType)Enum.Parse(typeof(EntityType), parts[4]);
       }
-      catch (FormatException e)
+      catch (Exception e) when (e is FormatException || e is OverflowException || e is ArgumentException)
       {
-        // A bad number is reported here and yields null instead of throwing.
+        // A bad or out of range number, or an unknown type, is reported here and yields null
+        // instead of throwing.
         MessageBox.Show(e.Message);
         obj = null;
       }

@@ -66,7 +66,7 @@ namespace GraphicalObjectFile
           try
           {
             obj = GraphicalObject.parse(line);
-            // parse returns null for an invalid number, so such lines are dropped.
+            // parse returns null for an invalid number or type, so such lines are dropped.
             if (obj != null)
             {
               graphicalObjects.Add(obj);
